@@ -1,0 +1,7 @@
+namespace IOLUserTool
+{
+    /// <summary>
+    /// Function delegate without parameters.
+    /// </summary>
+    public delegate void PrecisionTimerTick();
+}
