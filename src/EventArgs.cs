@@ -1,5 +1,6 @@
 using IOLUserTool;
 using System;
+using System.Collections.Generic;
 
 namespace IOLUserTool
 {
@@ -54,5 +55,16 @@ namespace IOLUserTool
         CAMERA
     }
 
+    /// <summary>
+    /// The open device windows with their published values, announced by frmMDI.UpdateEvtDict.
+    /// </summary>
+    public class DictEventArgs : EventArgs
+    {
+        public Dictionary<frmDevice, List<devicePublish>> evtdictionary;
 
+        public DictEventArgs(Dictionary<frmDevice, List<devicePublish>> dictionary)
+        {
+            evtdictionary = dictionary;
+        }
+    }
 }

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Text;
 using System.Timers;
-using TMG.TMGIOLUSBIF20;
 using System.Linq;
 
 namespace IOLUserTool
@@ -383,7 +382,7 @@ namespace IOLUserTool
 
         public abstract void ParChangeAsync(object sender, EventArgs e);
         public abstract void ParUpdate(DateTime timestamp, byte[] data);
-        public abstract (Label label, Control ctrl) makeControlSet(TIolCom IOLMaster);
+        public abstract (Label par, Control contr) makeControlSet(TIolCom IOLMaster);
         public abstract void clearControl();
 
         public DateTime GetLastUpdateTime
@@ -549,7 +548,7 @@ namespace IOLUserTool
         {
         }
 
-        public override (Label label, Control ctrl) makeControlSet(TIolCom IOLMaster)
+        public override (Label par, Control contr) makeControlSet(TIolCom IOLMaster)
         {
             Label label = new Label() { Text = "" };
             Label ctrl = new Label() { Text = "" };
@@ -637,7 +636,7 @@ namespace IOLUserTool
             _steigung = steigung;
         }
 
-        public override (Label label, Control ctrl) makeControlSet(TIolCom IOLMaster)
+        public override (Label par, Control contr) makeControlSet(TIolCom IOLMaster)
         {
             Label label = new Label() { Text = Bezeichner };
             ucParLinearize ctrl = new ucParLinearize();
@@ -976,7 +975,7 @@ namespace IOLUserTool
 
         //******************************************************************
         //   M e t h o d e   ( m a k e C o n t r o l S e t   )
-        public override (Label label, Control ctrl) makeControlSet(TIolCom IOLMaster)
+        public override (Label par, Control contr) makeControlSet(TIolCom IOLMaster)
         {
             Label label = new Label() { Text = Bezeichner };
             NumericUpDown ctrl = new NumericUpDown();
@@ -1233,7 +1232,7 @@ namespace IOLUserTool
 
         //******************************************************************
         //   M e t h o d e   ( m a k e C o n t r o l S e t   )
-        public override (Label label, Control ctrl) makeControlSet(TIolCom IOLMaster)
+        public override (Label par, Control contr) makeControlSet(TIolCom IOLMaster)
         {
             Label label = new Label() { Text = Bezeichner };
             TextBox ctrl = new TextBox();

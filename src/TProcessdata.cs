@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 namespace IOLUserTool
 {
-    public delegate void NewMeasureValueDelegate(DateTime timestamp, double wert);
  
     public abstract class TProcessdata : IMeasureInterface
     {
