@@ -652,7 +652,7 @@ namespace IOLUserTool
                 // Reads can be UInt8 or UInt16, but ParChangeAsync only writes for UInt16, so a
                 // UInt8 bit parameter is shown but never written.
                 case EDatatype.UInt16:
-                    wert = dataToU16(data);
+                    wert = (int)dataToU16(data);
                     break;
 
                 default:                                            // ansonsten: Fehlanzeige
