@@ -10,10 +10,10 @@ namespace IOLUserTool.Properties
     {
         internal static Bitmap bullet_white => Plain(Color.White);
         internal static Bitmap bullet_red => Plain(Color.Red);
-        internal static Bitmap page_gear => Plain(Color.Transparent);
-        internal static Bitmap printer => Plain(Color.Transparent);
-        internal static Bitmap excel_exports => Plain(Color.Transparent);
-        internal static Bitmap export_excel => Plain(Color.Transparent);
+        internal static Bitmap page_gear => Plain(Color.Silver);
+        internal static Bitmap printer => Plain(Color.Silver);
+        internal static Bitmap excel_exports => Plain(Color.Silver);
+        internal static Bitmap export_excel => Plain(Color.Silver);
 
         private static Bitmap Plain(Color color)
         {
