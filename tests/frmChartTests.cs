@@ -174,29 +174,23 @@ namespace IOLUserTool.Tests
         }
 
         [Fact]
-        public void Updatelist_pauses_a_series_whose_publisher_is_gone_and_resumes_it_on_a_returning_name()
+        public void The_chart_prints_in_landscape_without_margins()
         {
             Ui.Run(() =>
             {
                 var (dev, pd) = Device("PK 11 - COM3");
-                var form = new frmChart(new ChartProperties(Dict(dev)));
-                var series = Get<Chart>(form, "chart1").Series.Single();
-                var data = (Seriesdata)series.Tag;
-
-                Call(form, "updatelist", null, new DictEventArgs(Dict()));
-                Assert.True(data.paused);
-                Assert.Equal("PK 11 - COM3\r\nTemperature (paused)", series.Name);
+                var form = Open(dev);
                 pd.PdInUpdate(DateTime.Now, new byte[] { 0x01, 0x2C });
-                Assert.Empty(MSChartExtension.GetXYBufferAsync(series).Result);
-
-                var (back, pdBack) = Device("PK 11 - COM3");
-                Call(form, "updatelist", null, new DictEventArgs(Dict(back)));
-                Assert.False(data.paused);
-                Assert.Equal("PK 11 - COM3\r\nTemperature", series.Name);
-                Assert.Same(back._devEventList[0], data.publisher);
-                pdBack.PdInUpdate(DateTime.Now, new byte[] { 0x01, 0x2C });
-                Assert.Single(MSChartExtension.GetXYBufferAsync(series).Result);
-                form.Dispose();
+                var document = Get<Chart>(form, "chart1").Printing.PrintDocument;
+                Assert.True(document.DefaultPageSettings.Landscape);
+                Assert.Equal(0, document.DefaultPageSettings.Margins.Left);
+                var preview = new System.Drawing.Printing.PreviewPrintController();
+                document.PrintController = preview;
+                Get<Chart>(form, "chart1").Printing.Print(false);
+                var page = (System.Drawing.Bitmap)preview.GetPreviewPageInfo().Single().Image;
+                Assert.Contains(Enumerable.Range(0, page.Width / 8).Select(x => page.GetPixel(x * 8, page.Height / 2)),
+                    c => c.ToArgb() != page.GetPixel(0, 0).ToArgb());
+                form.Close();
             });
         }
     }

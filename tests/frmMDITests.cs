@@ -57,10 +57,15 @@ namespace IOLUserTool.Tests
                     Assert.True(Ui.WaitFor(() => last.evtdictionary.Count == 0));
                     Assert.True(port.Enabled);
                     Assert.All(chart.Series, s => Assert.EndsWith(" (paused)", s.Name));
+                    int Points() => MSChartExtension.GetXYBufferAsync(chart.Series[0]).Result.Count;
+                    int paused = Points();
+                    Ui.WaitFor(() => false, 300);
+                    Assert.Equal(paused, Points());
 
                     port.PerformClick();
                     Assert.True(Ui.WaitFor(() => last.evtdictionary.Count == 1));
                     Assert.All(chart.Series, s => Assert.DoesNotContain("(paused)", s.Name));
+                    Assert.True(Ui.WaitFor(() => Points() > paused));
                 }
                 finally
                 {

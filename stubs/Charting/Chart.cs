@@ -179,26 +179,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public DataPointCollection Points { get; }
     }
 
-    // Mono's PageSettings.Margins getter throws while no printer is installed, and frmChart reads it in its
-    // constructor; so the margins are handed out from here, shared with the document's own page settings.
-    public class ChartPageSettings
-    {
-        private readonly PageSettings settings;
-        internal ChartPageSettings(PageSettings settings) { this.settings = settings; settings.Margins = Margins; }
-        public bool Landscape { get => settings.Landscape; set => settings.Landscape = value; }
-        public Margins Margins { get; } = new Margins();
-    }
-
-    public class ChartPrintDocument : PrintDocument
-    {
-        public ChartPrintDocument() { DefaultPageSettings = new ChartPageSettings(base.DefaultPageSettings); }
-        public new ChartPageSettings DefaultPageSettings { get; }
-    }
-
     public class PrintingManager
     {
         private readonly Chart chart;
-        public ChartPrintDocument PrintDocument { get; } = new ChartPrintDocument();
+        public PrintDocument PrintDocument { get; } = new PrintDocument();
 
         internal PrintingManager(Chart chart)
         {
