@@ -94,6 +94,9 @@ namespace IOLUserTool
                     var (label, control) = par.makeControlSet(com);
                     label.AutoSize = true;
                     label.Anchor = AnchorStyles.Left;
+                    // Mono draws right-aligned text of a NumericUpDown under its spin buttons.
+                    if (control is NumericUpDown spin)
+                        spin.TextAlign = HorizontalAlignment.Left;
                     table.Controls.Add(label);
                     table.Controls.Add(control);
                     rows[par] = (label, control);
