@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -73,6 +74,23 @@ namespace IOLUserTool.Tests
             Assert.True(dtd.checkControlFnc());
             qMemory.Shadow = (int)TPyrometerDevice.EActivation.OFF_OFF;
             Assert.False(dtd.checkControlFnc());
+        }
+
+        [Fact]
+        public void A_pending_write_is_not_overwritten_by_a_read()
+        {
+            Ui.Run(() =>
+            {
+                var par = new TParNumUpDown(null, null, 0x40, 0, TParameter.EDatatype.Int16, "Emissivity [%]", TParameter.EGroup.Lambda1,
+                    TParameter.EAccess.RW, TParameter.EDatastorage.DS, 10.0M, 110.0M, 0.1M, 1, 0.0M, 0.1M);
+                var control = (System.Windows.Forms.NumericUpDown)par.makeControlSet(null).contr;
+                par.ParUpdate(DateTime.Now, new byte[] { 0x03, 0xE8 });
+                Assert.Equal(100.0M, control.Value);
+                control.Value = 95.5M;
+                Assert.Equal(1u, par._parSync.Requests);
+                par.ParUpdate(DateTime.Now, new byte[] { 0x03, 0xE8 });
+                Assert.Equal(95.5M, control.Value);
+            });
         }
 
         [Fact]

@@ -69,8 +69,8 @@ namespace IOLUserTool.Tests
             Assert.Contains("IOLM1 port 1 write index 24 subindex 0: 4F 76 65 6E", output.ToString());
             Assert.Contains("IOLM1 port 1 write index 2 subindex 0: A0", output.ToString());
             Assert.Equal("Oven", Encoding.UTF8.GetString((await com.IOLinkReadReqAsync(0x18, 0)).data));
-            // 0x59 (Filter L2) is left out of the Q device on purpose.
-            var missing = await com.IOLinkReadReqAsync(0x59, 0);
+            // 0x93 (Aout Function) is left out of the Q device on purpose.
+            var missing = await com.IOLinkReadReqAsync(0x93, 0);
             Assert.Equal((eError.IsduError, (byte[])null, 0x8011), (missing.Status, missing.data, missing.Stat));
         }
 

@@ -59,6 +59,11 @@ namespace IOLUserTool.Tests
                     form.flpGroups.Controls.Cast<GroupBox>().Select(b => b.Text));
                 var emissivity = Row<NumericUpDown>(form, "Quotient", "Emissivity [%]");
                 Assert.True(Wait(() => emissivity.Enabled && emissivity.Value == 100.0m));
+                // The device does not hold Aout Function: once read, it shows disabled and empty.
+                var unreadable = Row<ComboBox>(form, "Aout", "Function");
+                Assert.True(Wait(() => !((TParameter)unreadable.Tag).ReadMarker));
+                Assert.False(unreadable.Enabled);
+                Assert.Equal("", unreadable.Text);
                 Assert.True(Wait(() => form.lblProduct.Text == "PX 40" && form.txtTag.Text == "Furnace zone 1"));
                 Assert.Equal(new[] { "Temperature L1", "Temperature L2", "Temperature Q", "Product name", "Serial number", "Firmware revision" },
                     form._devEventList.Where(d => d.Devicename == form.Text).Select(d => d.Name));

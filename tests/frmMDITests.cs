@@ -13,17 +13,27 @@ namespace IOLUserTool.Tests
             items.OfType<ToolStripMenuItem>().Single(i => i.Text == text);
 
         [Fact]
-        public void The_start_lists_each_masters_ports()
+        public void The_start_opens_the_main_window_listing_each_masters_ports()
         {
             Ui.Run(() =>
             {
-                using (var mdi = new frmMDI())
+                string[] masters = null, ports = null;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
                 {
-                    var ports = Item(mdi.MainMenuStrip.Items, "Ports");
-                    Assert.Equal(new[] { "IOLM1", "IOLM2" }, ports.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
-                    Assert.Equal(new[] { "Port 1", "Port 2", "Port 3" },
-                        Item(ports.DropDownItems, "IOLM1").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
-                }
+                    var mdi = Application.OpenForms.OfType<frmMDI>().FirstOrDefault(f => f.Visible);
+                    if (mdi == null)
+                        return;
+                    timer.Dispose();
+                    var items = Item(mdi.MainMenuStrip.Items, "Ports").DropDownItems;
+                    masters = items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+                    ports = Item(items, "IOLM1").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+                    mdi.Close();
+                };
+                timer.Start();
+                typeof(frmMDI).Assembly.EntryPoint.Invoke(null, null);
+                Assert.Equal(new[] { "IOLM1", "IOLM2" }, masters);
+                Assert.Equal(new[] { "Port 1", "Port 2", "Port 3" }, ports);
             });
         }
 
