@@ -123,7 +123,7 @@ namespace IOLUserTool.Tests
         }
 
         [Fact]
-        public void Export_writes_two_series_as_csv_with_comma_decimals_and_the_locale_timestamp()
+        public void Export_writes_two_series_as_csv_and_refuses_an_unknown_extension()
         {
             Ui.Run(() =>
             {
@@ -146,6 +146,12 @@ namespace IOLUserTool.Tests
                         "PK 1 Temperature;11/15/2024 10:20:30,250 AM;1234,5;\r\n" +
                         "PK 2 Temperature;11/15/2024 10:20:31,250 AM;;-1\r\n", File.ReadAllText(file));
                     File.Delete(file);
+
+                    var unknown = Path.ChangeExtension(file, ".txt");
+                    texts = AnswerDialogs(unknown);
+                    Call(form, "toolStripButton_ExportAll_Click", null, EventArgs.Empty);
+                    Assert.True(Ui.WaitFor(() => texts.Count == 1));
+                    Assert.Equal("Error while exporting the measurement series", texts[0]);
                     form.Close();
                 }
                 finally { Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = culture; }
