@@ -763,8 +763,6 @@ namespace IOLUserTool
                 daten.Add(new linpoint(x * (float)_steigung + (float)_offset, y * (float)_steigung + (float)_offset));
             }
 
-            ((ucParLinearize)Control).setPoints(daten);
-
             if (proceedcontrol)
             {
                 ucParLinearize ctrl2 = (ucParLinearize)Control;
@@ -1249,8 +1247,9 @@ namespace IOLUserTool
         {
             textBoxControl.TextAlign = HorizontalAlignment.Left;
             textBoxControl.Name = Bezeichner;
-            // For text boxes the enabled state comes from access at creation. It is not tied to
-            // the first device answer as in the numeric editor.
+            // For text boxes the enabled state starts from access at creation, not at the first
+            // device answer as in the numeric editor; a failed read disables the box until the
+            // next answer.
             textBoxControl.Enabled = (_access == EAccess.RW) || (_access == EAccess.UCAL_RW);
             textBoxControl.Enter += new EventHandler(ParEnter);
             textBoxControl.Leave += new EventHandler(ParExit);
@@ -1308,6 +1307,15 @@ namespace IOLUserTool
 
             if (Control == null || !(Control is TextBox))
                 return;
+
+            if (data == null)
+            {
+                ((TextBox)Control).Enabled = false;
+                ((TextBox)Control).ResetText();
+                _readmarker = false;
+                return;
+            }
+            ((TextBox)Control).Enabled = (_access == EAccess.RW) || (_access == EAccess.UCAL_RW);
 
             // Only String data is shown. For other types the timestamp is still updated, but the
             // text and the read marker are left as they are.

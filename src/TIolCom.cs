@@ -33,14 +33,14 @@ namespace IOLUserTool
 
         public override string ToString()
         {
-            return base.ToString() + " " + IOLM.Name + " " + port.ToString();
+            return base.ToString() + " " + IOLM?.Name + " " + port.ToString();
         }
         /// <summary>
         /// Return IOLM name and port
         /// </summary>
         public string ToComId()
         {
-            return IOLM.Name + ":" + port.ToString() + " ";
+            return IOLM?.Name + ":" + port.ToString() + " ";
         }
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace IOLUserTool
         // (XML Datei verwendet: makeControlSet; keine Controls verwendet aber später über Zuweisung die Property Control vom Tparameter (automatisch in TParameter dann über Vererbung)
         public TParLabel(TDeviceFactory.ParFilterMethod delCheck, TParameter delPar, int index, int subindex, TParameter.EDatatype datentyp, string label, 
                         EGroup gruppe, TParameter.EAccess access, TParameter.EDatastorage datastorage, int startuppriority = 0, int decPlaces = 0, decimal offset = 0, decimal steigung = 1)
-            : base(delCheck, delPar, index, subindex, datentyp, label, gruppe, access, datastorage, false, 0)
+            : base(delCheck, delPar, index, subindex, datentyp, label, gruppe, access, datastorage, false, startuppriority)
         {
             lockShadow = new object();
             _decimalPlaces = decPlaces;
@@ -116,6 +116,16 @@ namespace IOLUserTool
             // The read time is stored before this check, so it updates even without a label.
             if (this.Control == null || this.Control is Label == false)
                 return;                                             // Merker abheben? - derzeit nicht nötig
+
+            // A null payload marks the value as unavailable: the label is disabled and cleared.
+            if (data == null)
+            {
+                this.Control.Enabled = false;
+                this.Control.Text = "";
+                this._readmarker = false;
+                return;
+            }
+            this.Control.Enabled = true;
 
             // Datentypabhängige Anpassung der Anzeige
             switch (this._datatype)
@@ -274,9 +284,20 @@ namespace IOLUserTool
             this._lastupdatetime = timestamp;   // Zeitpunkt des letzten Readerfolgs - aktualisieren
   
 
+            // A null payload marks the value as unavailable: the box is disabled and cleared.
+            // Shadow is cleared first, so ParChangeAsync writes nothing back.
+            if (data == null && this.Control is CheckBox)
+            {
+                this.Control.Enabled = false;
+                this.Shadow = false;
+                ((CheckBox)this.Control).Checked = false;
+                this._readmarker = false;
+                return;
+            }
             // An empty array is ignored and leaves the display as it is.
             if (this.Control == null || this.Control is CheckBox == false || data.Length < 1)
                 return;                         // Merker noch abheben? - derzeit nicht nötig
+            this.Control.Enabled = (this._access == EAccess.RW || this._access == EAccess.UCAL_RW);
 
             // Datentypabhängige Anpassung der Anzeige
             if (this._datatype == EDatatype.UInt8)              // Boolwert
@@ -649,8 +670,7 @@ namespace IOLUserTool
                     wert = dataToByte(data);
                     break;
 
-                // Reads can be UInt8 or UInt16, but ParChangeAsync only writes for UInt16, so a
-                // UInt8 bit parameter is shown but never written.
+                // Reads and writes can be UInt8 or UInt16.
                 case EDatatype.UInt16:
                     wert = (int)dataToU16(data);
                     break;
@@ -704,6 +724,10 @@ namespace IOLUserTool
                      // value read from the device. Example: Shadow 0x0005, bit 1, selection 1
                      // gives (1 << 1) | (0x0005 & ~0x0002) = 0x0007.
                      _parSync.setData(u16ToData( (ushort)( (myBoxProps.indexToValue(contr.SelectedIndex) << myBitposition) | (Shadow & (~bitmask)))));
+                }
+                else if (this._datatype == EDatatype.UInt8)             // Byte update
+                {
+                    _parSync.setData(byteToData((byte)((myBoxProps.indexToValue(contr.SelectedIndex) << myBitposition) | (Shadow & (~bitmask)))));
                 }
                 else                                                // ansonsten: Fehlanzeige
                 {
@@ -1057,11 +1081,12 @@ namespace IOLUserTool
         #region Constructor
         // Instanz anlegen MIT Winformelement-Referenz: dieses wird nur verwendet ( NICHT automatisch angelegt, wie für Beschreiung aus XML Datei
         public TParButtonCommand(TDeviceFactory.ParFilterMethod delCheck, TParameter delPar, string label, Button control,
-                            TParameter.EAccess access, TIolCom IOLMaster)
+                            TParameter.EAccess access, TIolCom IOLMaster, byte command_val)
             : base(delCheck, delPar, 2, 0, TParameter.EDatatype.Bool, label, EGroup.Single, access, EDatastorage.NONE, false, 0)
         {
-            // This constructor leaves command_value at 0 and button_txt at null, so the button
-            // gets an empty text and sends 0 when clicked.
+            // The given button keeps its own text and sends command_val when clicked.
+            this.command_value = command_val;
+            this.button_txt = control.Text;
             initializeControlProps(control);
             myMaster = IOLMaster;
         }

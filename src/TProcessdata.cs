@@ -212,6 +212,7 @@ namespace IOLUserTool
         public override (Label, Control) makeControlSet(TIolCom IOLMaster)
         {
             Label ctrllabel = new Label();
+            ctrllabel.Text = Bezeichner;
 
             Label ctrlcontrol = new Label();
             initializeControlProps(ctrlcontrol);
@@ -254,6 +255,7 @@ namespace IOLUserTool
             picboxControl.Name = Bezeichner;
 
             picboxControl.Image = Properties.Resources.bullet_white;
+            old_status = false;
 
             this.Control = picboxControl;
 

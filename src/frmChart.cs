@@ -68,8 +68,8 @@ namespace IOLUserTool
 
         private void updatelist(object sender, DictEventArgs dict)
         {
-            // This handler is attached to a static frmMDI event and can fire after this form has
-            // been disposed. The chart must not be touched then.
+            // This handler is attached to a static frmMDI event until the form closes. The chart
+            // must not be touched once it is disposed.
             if (chart1.IsDisposed)
             {
                 return;
@@ -93,10 +93,9 @@ namespace IOLUserTool
                     {
                         if (chartSerData.paused)
                         {
-                            // A paused series is matched again by name containment, because its
-                            // Name still carries the " (paused)" suffix. The first list entry
-                            // whose formatted name occurs in it wins.
-                            if ((id = chartProperties._CompleteEventsList.FindIndex(y => item.Name.Contains(y.getFormattedName()))) != -1)
+                            // A paused series is matched again by its name, which still carries
+                            // the " (paused)" suffix behind the publisher's formatted name.
+                            if ((id = chartProperties._CompleteEventsList.FindIndex(y => item.Name == y.getFormattedName() + " (paused)")) != -1)
                             {
                                 chartSerData.paused = false;
                                 item.Name = chartProperties._CompleteEventsList[id].getFormattedName();
@@ -152,6 +151,7 @@ namespace IOLUserTool
 
         private void frmChart_FormClosing(object sender, FormClosingEventArgs e)
         {
+            frmMDI.UpdateEvtDict -= updatelist;
             // The series collection is copied first, because RemoveDateTimeSerie changes
             // chart1.Series while this loop walks it.
             foreach (var item in chart1.Series.ToList())

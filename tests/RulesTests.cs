@@ -90,6 +90,53 @@ namespace IOLUserTool.Tests
                 Assert.Equal(1u, par._parSync.Requests);
                 par.ParUpdate(DateTime.Now, new byte[] { 0x03, 0xE8 });
                 Assert.Equal(95.5M, control.Value);
+
+                var lin = new TParLinearize05(null, null, 0x9C, 0, TParameter.EDatatype.Int16, "Linearize points", TParameter.EGroup.Lambda1,
+                    TParameter.EAccess.RW, TParameter.EDatastorage.DS, 0.0M, 1000.0M, 0.1M, 1, 0.0M, 0.1M);
+                var curve = (ucParLinearize)lin.makeControlSet(null).contr;
+                var device = new byte[20];
+                device[1] = 100;
+                lin.ParUpdate(DateTime.Now, device);
+                curve.button1.PerformClick();
+                curve.pointX[0].Value = 12.0M;
+                lin.ParUpdate(DateTime.Now, device);
+                Assert.Equal(12.0f, curve.getPoints()[0].point_x);
+                curve.Dispose();
+            });
+        }
+
+        [Fact]
+        public void A_UInt8_bit_combo_and_a_command_on_a_given_button_write_their_bytes()
+        {
+            Ui.Run(() =>
+            {
+                var bit = new TParComboBoxBituse(null, null, 0x50, 0, TParameter.EDatatype.UInt8, "Lock", TParameter.EGroup.Misc, TParameter.EAccess.RW,
+                    TParameter.EDatastorage.DS, new TComboEntry(new TComboEntry.TComboItem(0, "Off"), new TComboEntry.TComboItem(1, "On")), 3);
+                var combo = (System.Windows.Forms.ComboBox)bit.makeControlSet(null).contr;
+                bit.ParUpdate(DateTime.Now, new byte[] { 0x05 });
+                combo.SelectedIndex = 1;
+                Assert.Equal(new byte[] { 0x0D }, bit._parSync.getData());
+
+                var button = new System.Windows.Forms.Button { Text = "Reset" };
+                var command = new TParButtonCommand(null, null, "Reset", button, TParameter.EAccess.RW, null, 130);
+                Assert.Equal("Reset", button.Text);
+                command.ParClickAsync(button, EventArgs.Empty);
+                Assert.Equal(new byte[] { 130 }, command._parSync.getData());
+            });
+        }
+
+        [Fact]
+        public void Process_data_controls_made_by_makeControlSet_carry_their_caption_and_lamp_state()
+        {
+            Ui.Run(() =>
+            {
+                Assert.Equal("Temperature", new TPdinLabel(0, 16, TParameter.EDatatype.Int16, "Temperature", TParameter.EGroup.Lambda1).makeControlSet(null).Item1.Text);
+                var lamp = new TPdinPicBox(0, 1, TParameter.EDatatype.Bool, "Switch output 1", TParameter.EGroup.Dout1);
+                lamp.makeControlSet(null);
+                lamp.PdInUpdate(DateTime.Now, new byte[] { 1 });
+                var picture = (System.Windows.Forms.PictureBox)lamp.makeControlSet(null).Item2;
+                lamp.PdInUpdate(DateTime.Now, new byte[] { 1 });
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), ((System.Drawing.Bitmap)picture.Image).GetPixel(8, 8).ToArgb());
             });
         }
 

@@ -87,6 +87,21 @@ namespace IOLUserTool.Tests
         }
 
         [Fact]
+        public void A_paused_series_resumes_only_for_its_own_device()
+        {
+            Ui.Run(() =>
+            {
+                var (dev, _) = Device("PK 1");
+                var (other, _) = Device("A PK 1");
+                var form = Open(dev, other);
+                Call(form, "updatelist", null, new DictEventArgs(Dict(dev)));
+                Call(form, "updatelist", null, new DictEventArgs(Dict(dev)));
+                Assert.Equal(new[] { "A PK 1\r\nTemperature (paused)", "PK 1\r\nTemperature" }, Get<Chart>(form, "chart1").Series.Select(s => s.Name).OrderBy(n => n));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void Cursors_fill_the_status_bar_and_a_drag_zooms_the_view()
         {
             Ui.Run(() =>

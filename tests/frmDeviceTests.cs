@@ -67,6 +67,13 @@ namespace IOLUserTool.Tests
                 Assert.True(Wait(() => form.lblProduct.Text == "PX 40" && form.txtTag.Text == "Furnace zone 1"));
                 Assert.Equal(new[] { "Temperature L1", "Temperature L2", "Temperature Q", "Product name", "Serial number", "Firmware revision" },
                     form._devEventList.Where(d => d.Devicename == form.Text).Select(d => d.Name));
+                // A failed read shows the tag, a label and a check box disabled and empty.
+                foreach (var control in new Control[] { form.txtTag, form.lblProduct, Row<CheckBox>(form, "CalLambda1", "Cal Enable") })
+                {
+                    ((TParameter)control.Tag).ParUpdate(DateTime.Now, null);
+                    Assert.False(control.Enabled);
+                    Assert.Equal("", control.Text);
+                }
             });
         }
 
