@@ -1009,7 +1009,7 @@ namespace IOLUserTool
             numControl.DecimalPlaces = _decimalPlaces;
             if (Group != EGroup.Single)
             {
-                numControl.Width = 139;
+                numControl.Width = Constants.ParControlWidth;
             }
             numControl.TextAlign = HorizontalAlignment.Right;
             numControl.Name = Bezeichner;

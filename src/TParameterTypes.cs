@@ -73,7 +73,7 @@ namespace IOLUserTool
             // Ist Label mit Wert in Gruppe?
             if( Group != EGroup.Single) 
             { 
-                labelControl.Width = 139;
+                labelControl.Width = Constants.ParControlWidth;
                 labelControl.TextAlign = ContentAlignment.MiddleRight;
                 // über Ablage im Container wird dieses Label zusätzlich an der Seite (über Containergröße) ausgerichtet
             }
@@ -449,7 +449,7 @@ namespace IOLUserTool
             comboBoxControl.Name = this.Bezeichner;             // Rückreferenz aus Control zu TParameter (über Name! ---> bei Problemen hier geht es schief)
             // Disabled until the first valid read sets the state from the access rights.
             comboBoxControl.Enabled = false;
-            comboBoxControl.Width = 139;                        // über Ablage im Container wird dieses Label zusätzlich an der Seite (über Containergröße) ausgerichtet
+            comboBoxControl.Width = Constants.ParControlWidth;   // über Ablage im Container wird dieses Label zusätzlich an der Seite (über Containergröße) ausgerichtet
             comboBoxControl.SelectedIndexChanged += new System.EventHandler(this.ParChangeAsync);   // Änderung an diesem Control --> aufrufen ParChangeAsync-Methode in diesem Parameter
             // The box shows no value until the device has answered.
             comboBoxControl.ResetText();                                                            // kein Wert vor Empfang anzeigen
@@ -635,7 +635,7 @@ namespace IOLUserTool
             // sonstige Einstellungen
             comboBoxControl.Name = this.Bezeichner;             // Rückreferenz aus Control zu TParameter (über Name! ---> bei Problemen hier geht es schief)
             comboBoxControl.Enabled = false;
-            comboBoxControl.Width = 139;                        // über Ablage im Container wird dieses Label zusätzlich an der Seite (über Containergröße) ausgerichtet
+            comboBoxControl.Width = Constants.ParControlWidth;   // über Ablage im Container wird dieses Label zusätzlich an der Seite (über Containergröße) ausgerichtet
             comboBoxControl.SelectedIndexChanged += new System.EventHandler(this.ParChangeAsync);   // Änderung an diesem Control --> aufrufen ParChangeAsync-Methode in diesem Parameter
             comboBoxControl.ResetText();                                                            // kein Wert vor Empfang anzeigen
             this.Control = comboBoxControl;                     // Rückreferenz aus diesem Objekt zum Control
@@ -1120,7 +1120,7 @@ namespace IOLUserTool
         // Winform-Element für diese Parameterinstanz wird vorkonfiguriert
         private void initializeControlProps(Button buttonControl)
         {
-            buttonControl.Width = 139;                      // über Ablage im Container wird dieses Label zusätzlich an der Seite (über Containergröße) ausgerichtet
+            buttonControl.Width = Constants.ParControlWidth; // über Ablage im Container wird dieses Label zusätzlich an der Seite (über Containergröße) ausgerichtet
             buttonControl.UseVisualStyleBackColor = true;
             buttonControl.Name = this.Bezeichner;           // Rückreferenz aus Control zu TParameter (über Name! ---> bei Problemen hier geht es schief)
             // Only RW and UCAL_RW parameters get an enabled button.

@@ -114,7 +114,7 @@ namespace IOLUserTool
                 Button button = command.makeControlSet(com);
                 if (button == null)
                     continue;
-                button.Size = new Size(139, 30);
+                button.Size = new Size(Constants.ParControlWidth, 30);
                 flpCommands.Controls.Add(button);
                 TVisualStyle.buttonStyle(button);
             }
