@@ -200,7 +200,7 @@ namespace IOLUserTool
             uint LSB = data[1];
 
             // Unsigned big-endian, range 0..65535.
-            return (decimal)((MSB << 8) | LSB);
+            return (MSB << 8) | LSB;
         }
 
         static public byte[] decimalToUInt16(decimal data)
@@ -215,7 +215,7 @@ namespace IOLUserTool
 
         static public decimal uint8ToDecimal(byte[] data)
         {
-            return (decimal)data[0];
+            return data[0];
         }
 
         static public byte[] decimalToUInt8(decimal data)
@@ -268,7 +268,7 @@ namespace IOLUserTool
             // The raw value is in tenths. Three raw codes are reserved as markers: -32760 gives
             // "UL", 32760 gives "OL", and 32764 gives "NoData". Anything else prints with one
             // decimal, e.g. 215 gives "21.5".
-            decimal d = int16ToDecimal(data) * (decimal)0.1;
+            decimal d = int16ToDecimal(data) * 0.1m;
             string ret;
 
             if (d == -3276.0m)
@@ -832,8 +832,7 @@ namespace IOLUserTool
 
 
             ucParLinearize contr = (ucParLinearize)Control;
-            List<linpoint> data;
-            data = contr.getPoints();
+            List<linpoint> data = contr.getPoints();
 
             // Writes only when the points differ from the last value known from the device or from
             // an earlier write.
@@ -852,12 +851,12 @@ namespace IOLUserTool
                         // This is the inverse of the read scaling: (value - offset) / slope. For
                         // example, 25.0 with slope 0.1 gives 250, which is 0x00 0xFA. The slope
                         // must be non-zero, and the result must fit in -32768..32767.
-                        MSB = TConvert.decimalToInt16((decimal)((decimal)((decimal)z.point_x - _offset) / _steigung))[0];
-                        LSB = TConvert.decimalToInt16((decimal)((decimal)((decimal)z.point_x - _offset) / _steigung))[1];
+                        MSB = TConvert.decimalToInt16(((decimal)z.point_x - _offset) / _steigung)[0];
+                        LSB = TConvert.decimalToInt16(((decimal)z.point_x - _offset) / _steigung)[1];
                         buffer[index++] = MSB;
                         buffer[index++] = LSB;
-                        MSB = TConvert.decimalToInt16((decimal)((decimal)((decimal)z.point_y - _offset) / _steigung))[0];
-                        LSB = TConvert.decimalToInt16((decimal)((decimal)((decimal)z.point_y - _offset) / _steigung))[1];
+                        MSB = TConvert.decimalToInt16(((decimal)z.point_y - _offset) / _steigung)[0];
+                        LSB = TConvert.decimalToInt16(((decimal)z.point_y - _offset) / _steigung)[1];
                         buffer[index++] = MSB;
                         buffer[index++] = LSB;
                     }
@@ -1057,8 +1056,7 @@ namespace IOLUserTool
         //    F u n c t i o n   (  P a r U p d a t e  )
         public override void ParUpdate(DateTime timestamp, byte[] data)
         {
-            decimal
-              ParWert = 0;
+            decimal ParWert = 0;
             bool proceedcontrol = true;
             _lastupdatetime = timestamp;        //datum auch mit alten werten aktualisieren (für handshake)
 
@@ -1142,13 +1140,13 @@ namespace IOLUserTool
                         // For UInt8, (value - offset) / slope is clamped to 255 by decimalToUInt8.
                         // Int16 and UInt16 throw OverflowException out of range. The slope must be
                         // non-zero in every case.
-                        _parSync.setData(TConvert.decimalToUInt8((decimal)((decimal)((decimal)contr.Value - _offset) / _steigung)));
+                        _parSync.setData(TConvert.decimalToUInt8((contr.Value - _offset) / _steigung));
                         break;
                     case EDatatype.Int16:
-                        _parSync.setData(TConvert.decimalToInt16((decimal)((decimal)((decimal)contr.Value - _offset) / _steigung)));
+                        _parSync.setData(TConvert.decimalToInt16((contr.Value - _offset) / _steigung));
                         break;
                     case EDatatype.UInt16:
-                        _parSync.setData(TConvert.decimalToUInt16((decimal)((decimal)((decimal)contr.Value - _offset) / _steigung)));
+                        _parSync.setData(TConvert.decimalToUInt16((contr.Value - _offset) / _steigung));
                         break;
                     default: proceedcontrol = false; break;
                 }
@@ -1300,8 +1298,7 @@ namespace IOLUserTool
         //    F u n c t i o n   (  P a r U p d a t e  )
         public override void ParUpdate(DateTime timestamp, byte[] data)
         {
-            string
-              ParWert = "";
+            string ParWert = "";
             bool proceedcontrol = true;
             _lastupdatetime = timestamp;        //datum auch mit alten werten aktualisieren (für handshake)
 

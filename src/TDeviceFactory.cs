@@ -1177,7 +1177,7 @@ namespace IOLUserTool
                     _DeviceCommandlist.Add(new TCommand(179, "Start Simulation"));
                     _DeviceCommandlist.Add(new TCommand(180, "Stop Simulation"));
                     // Raw command index passed directly, without an enum name.
-                    _DeviceCommandlist.Add(new TCommand((int) 129, "Application Reset"));
+                    _DeviceCommandlist.Add(new TCommand(129, "Application Reset"));
                     _DeviceCommandlist.Add(new TCommand((int) TParameterMessage.EISDU_ISDUIndexes.FACTOY,
                         "Restore factory settings"));
                     break;

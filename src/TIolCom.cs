@@ -674,7 +674,7 @@ namespace IOLUserTool
             }
             catch (System.IO.IOException)
             {
-                ErrorCode = -1;;
+                ErrorCode = -1;
                 ret= unchecked((eError)(-1));
             }
             return (ret, ErrorCode);
@@ -691,7 +691,7 @@ namespace IOLUserTool
         {
             // This overload starts with 0, so a terminated instance or a request merged into a
             // pending sync returns 0 status rather than -1.
-            eError ret = (eError)(0);
+            eError ret = 0;
             int ErrorCode = 0;
             if (terminate)
             {
@@ -738,7 +738,7 @@ namespace IOLUserTool
             }
             catch (System.IO.IOException)
             {
-                ErrorCode = -1; ;
+                ErrorCode = -1;
                 ret = unchecked((eError)(-1));
             }
             return (ret, ErrorCode);

@@ -97,7 +97,7 @@ namespace IOLUserTool
                         // this runs; controls made by makeControlSet have none yet, so they never
                         // get one here.
                         devicePublish pub = new devicePublish(c.Text, this.Bezeichner, this, this.Chartlisted);  // Neuer Publisher für Parameterzeile und Parameter
-                        ((frmDevice)(object)c)._devEventList.Add(pub);                                          // Rückreferez aus Zeilenpublisher zur Tabelle der existierenden 
+                        ((frmDevice)c)._devEventList.Add(pub);                                          // Rückreferez aus Zeilenpublisher zur Tabelle der existierenden 
                         return;
                     }
                     if ((c = c.Parent) == null) break;          // Ab hier weitere übergeordnete Elemente, ohne zusätzliche Publisher, prüfen
@@ -443,7 +443,7 @@ namespace IOLUserTool
                 OneAdded = false;
                 message += val.ToString();
             }
-            toolTip.SetToolTip(comboBoxControl, System.Convert.ToString(message));
+            toolTip.SetToolTip(comboBoxControl, message);
 
             // sonstige Einstellungen
             comboBoxControl.Name = this.Bezeichner;             // Rückreferenz aus Control zu TParameter (über Name! ---> bei Problemen hier geht es schief)
@@ -630,7 +630,7 @@ namespace IOLUserTool
                 OneAdded = false;
                 message += val.ToString();
             }
-            toolTip.SetToolTip(comboBoxControl, System.Convert.ToString(message));
+            toolTip.SetToolTip(comboBoxControl, message);
 
             // sonstige Einstellungen
             comboBoxControl.Name = this.Bezeichner;             // Rückreferenz aus Control zu TParameter (über Name! ---> bei Problemen hier geht es schief)

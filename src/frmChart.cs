@@ -192,7 +192,7 @@ namespace IOLUserTool
             MSChartExtension.ChartPause(chart1);
             // Exporting all uses 1900-01-01 as the lower bound and the present moment as the upper
             // bound, so points stamped later than now are not exported.
-            Export(this.chart1, DateTime.FromOADate(new DateTime(1900, 1, 1).ToOADate()), DateTime.Now);
+            Export(this.chart1, new DateTime(1900, 1, 1), DateTime.Now);
         }
 
 
