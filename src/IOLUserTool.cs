@@ -648,7 +648,7 @@ namespace IOLUserTool
 
         private void initializeControlProps(ucParLinearize statusControl)
         {
-            statusControl.button1.UseVisualStyleBackColor = true;
+            statusControl.pointsButton.UseVisualStyleBackColor = true;
             ToolTip p = new ToolTip()
             {
                 AutoPopDelay = 5000,
@@ -656,7 +656,7 @@ namespace IOLUserTool
                 ReshowDelay = 500,
                 ShowAlways = true
             };
-            p.SetToolTip(statusControl.button1, "Click to view linearize points");
+            p.SetToolTip(statusControl.pointsButton, "Click to view linearize points");
             statusControl.Name = Bezeichner;
             statusControl.Enabled = true;
             statusControl.initializeUserControlProps(_minimum, _maximum, _increment, _decimalPlaces); 

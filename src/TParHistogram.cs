@@ -49,13 +49,13 @@ namespace IOLUserTool
             for (int i = 0; i < 28; i++)
             {
                 Array.Copy(data, i * 4, UintByte, 0, 4);
-                uint temp = TConvert.dataToU32(UintByte);
-                myStatusControl.Series[0].Points[i].YValues[0] = temp;
-                myStatusControl.Series[0].Points[i].ToolTip = String.Format("{0} hours", temp);
+                uint hours = TConvert.dataToU32(UintByte);
+                myStatusControl.Series[0].Points[i].YValues[0] = hours;
+                myStatusControl.Series[0].Points[i].ToolTip = String.Format("{0} hours", hours);
 
-                if (max < temp)
+                if (max < hours)
                 {
-                    max = temp;
+                    max = hours;
                 }
             }
             myStatusControl.Series[0].Points.ResumeUpdates();

@@ -142,13 +142,13 @@ namespace IOLUserTool
 
                     if (_datatype == TParameter.EDatatype.Int16)
                     {
-                        byte[] leftShifted = TConvert.rightShift(data, _dataoffset);
+                        byte[] shifted = TConvert.rightShift(data, _dataoffset);
 
                         double conversion;
                         // The last two bytes of the shifted buffer form the value, high byte
                         // first.
-                        UInt16 bitrep_h = leftShifted[leftShifted.Length - 2];
-                        UInt16 bitrep_l = leftShifted[leftShifted.Length - 1];
+                        UInt16 bitrep_h = shifted[shifted.Length - 2];
+                        UInt16 bitrep_l = shifted[shifted.Length - 1];
 
                         double cval = Double.NaN;
 
@@ -263,30 +263,30 @@ namespace IOLUserTool
 
         public override void PdInUpdate(DateTime timestamp, byte[] data)
         {
-            bool msg = false;
+            bool status = false;
             if (Control is PictureBox)
             {
 
                 if (_datatype == TParameter.EDatatype.Bool)
                 {
-                    byte[] leftShifted = TConvert.rightShift(data, _dataoffset);
+                    byte[] shifted = TConvert.rightShift(data, _dataoffset);
 
                     // Only the lowest bit of the last shifted byte decides the lamp state.
-                    if ((leftShifted[leftShifted.Length - 1] & 0x01) != 0)
+                    if ((shifted[shifted.Length - 1] & 0x01) != 0)
                     {
-                        msg = true;
+                        status = true;
                     }
                 }
                 else
                 {
-                    msg = false;
+                    status = false;
                 }
 
                 // The image is swapped only on a state change, so repeated identical updates do
                 // not reload it.
-                if (old_status != msg)
+                if (old_status != status)
                 {
-                    if (msg == true)
+                    if (status == true)
                     {
                         ((PictureBox)Control).Image = Properties.Resources.bullet_red;
                     }
@@ -294,7 +294,7 @@ namespace IOLUserTool
                     {
                         ((PictureBox)Control).Image = Properties.Resources.bullet_white;
                     }
-                    old_status = msg;
+                    old_status = status;
                 }
 
             }

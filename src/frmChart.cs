@@ -54,14 +54,14 @@ namespace IOLUserTool
 
             frmMDI.UpdateEvtDict += updatelist;
 
-            foreach (devicePublish digIN in chartProperties._SelectedEventsList)
+            foreach (devicePublish publisher in chartProperties._SelectedEventsList)
             {
-                var chartserie = MSChartExtension.AddDateTimeSerie(chart1, digIN.getFormattedName());
+                var chartserie = MSChartExtension.AddDateTimeSerie(chart1, publisher.getFormattedName());
                 // The lambda captures this series. The same delegate instance is stored in
                 // Seriesdata, because -= removes a handler only when given that exact instance.
                 NewMeasureValueDelegate writeToChart = (time, value) => { MSChartExtension.AddXYBufferedAsync(chartserie, time.ToOADate(), value); };
-                digIN.Tmeasure.newMeasureValueHandler += writeToChart;
-                Seriesdata seriesdata = new Seriesdata(digIN,writeToChart);
+                publisher.Tmeasure.newMeasureValueHandler += writeToChart;
+                Seriesdata seriesdata = new Seriesdata(publisher,writeToChart);
                 chartserie.Tag = seriesdata;
             }
         }

@@ -12,7 +12,7 @@ namespace IOLUserTool
     /// </summary>
     public class ucParLinearize : UserControl
     {
-        public Button button1;
+        public Button pointsButton;
         public event EventHandler ValueChanged;
         public event EventHandler UcEnter;
         public event EventHandler UcLeave;
@@ -27,9 +27,9 @@ namespace IOLUserTool
 
         public ucParLinearize()
         {
-            button1 = new Button { Dock = DockStyle.Fill, Enabled = false };
-            button1.Click += button1_Click;
-            Controls.Add(button1);
+            pointsButton = new Button { Dock = DockStyle.Fill, Enabled = false };
+            pointsButton.Click += pointsButton_Click;
+            Controls.Add(pointsButton);
             Size = new Size(Constants.ParControlWidth, 23);
         }
 
@@ -43,7 +43,7 @@ namespace IOLUserTool
 
         public void setUcEnabled(bool enabled)
         {
-            button1.Enabled = enabled;
+            pointsButton.Enabled = enabled;
             if (editor != null)
                 editor.Enabled = enabled;
         }
@@ -51,7 +51,7 @@ namespace IOLUserTool
         public void UcResetText()
         {
             points = new List<linpoint>();
-            button1.Text = "";
+            pointsButton.Text = "";
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace IOLUserTool
         public void setPoints(List<linpoint> newPoints)
         {
             points = new List<linpoint>(newPoints);
-            button1.Text = "Points...";
+            pointsButton.Text = "Points...";
         }
 
         public List<linpoint> getPoints()
@@ -69,7 +69,7 @@ namespace IOLUserTool
             return new List<linpoint>(points);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void pointsButton_Click(object sender, EventArgs e)
         {
             if (editor == null)
             {

@@ -97,7 +97,7 @@ namespace IOLUserTool.Tests
                 var device = new byte[20];
                 device[1] = 100;
                 lin.ParUpdate(DateTime.Now, device);
-                curve.button1.PerformClick();
+                curve.pointsButton.PerformClick();
                 curve.pointX[0].Value = 12.0M;
                 lin.ParUpdate(DateTime.Now, device);
                 Assert.Equal(12.0f, curve.getPoints()[0].point_x);

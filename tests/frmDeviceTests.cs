@@ -181,8 +181,8 @@ namespace IOLUserTool.Tests
                 Assert.False(form.lblTempL2.Visible);
                 Assert.True(Wait(() => double.TryParse(form.lblTempL1.Text, out double t) && t >= 0 && t <= 1000));
                 var linearize = Row<ucParLinearize>(form, "Lambda1", "Linearize points");
-                Assert.True(Wait(() => linearize.button1.Enabled));
-                linearize.button1.PerformClick();
+                Assert.True(Wait(() => linearize.pointsButton.Enabled));
+                linearize.pointsButton.PerformClick();
                 Assert.Equal(166.7m, linearize.pointX[0].Value);
                 linearize.pointX[0].Value = 170.0m;
                 Assert.True(Wait(() => DeviceValue(master, 2, 0x9C).Take(4).SequenceEqual(new byte[] { 0x06, 0xA4, 0x06, 0x97 })));
