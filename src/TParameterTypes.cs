@@ -716,18 +716,19 @@ namespace IOLUserTool
             // when that single bit differs.
             if ((myBoxProps.indexToValue(contr.SelectedIndex) & 1) != ((Shadow >> myBitposition) & 1)) // bit of content not identical (other bit not relevant)
             {
+                // Builds the full word: the selected value moved to myBitposition, OR-ed with
+                // Shadow with that bit cleared, so the other bits keep the last value read from
+                // the device. Example: Shadow 0x0005, bit 1, selection 1 gives
+                // (1 << 1) | (0x0005 & ~0x0002) = 0x0007.
+                int merged = (myBoxProps.indexToValue(contr.SelectedIndex) << myBitposition) | (Shadow & (~bitmask));
                 // Datentypabhängige Anpassung des Updates vor dem Write
                 if (this._datatype == EDatatype.UInt16)                   // UInt16 update
                 {
-                     // Builds the full 16-bit word: the selected value moved to myBitposition,
-                     // OR-ed with Shadow with that bit cleared, so the other bits keep the last
-                     // value read from the device. Example: Shadow 0x0005, bit 1, selection 1
-                     // gives (1 << 1) | (0x0005 & ~0x0002) = 0x0007.
-                     _parSync.setData(u16ToData( (ushort)( (myBoxProps.indexToValue(contr.SelectedIndex) << myBitposition) | (Shadow & (~bitmask)))));
+                     _parSync.setData(u16ToData( (ushort)merged));
                 }
                 else if (this._datatype == EDatatype.UInt8)             // Byte update
                 {
-                    _parSync.setData(byteToData((byte)((myBoxProps.indexToValue(contr.SelectedIndex) << myBitposition) | (Shadow & (~bitmask)))));
+                    _parSync.setData(byteToData((byte)merged));
                 }
                 else                                                // ansonsten: Fehlanzeige
                 {
